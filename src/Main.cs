@@ -37,11 +37,11 @@ namespace Red_Dead_Mod
                 {
                     // The native writes the aimed entity into the output argument; it is read only
                     // when the call returns true.
-                    if (Function.Call<bool>(Hash.GET_ENTITY_PLAYER_IS_FREE_AIMING_AT, (InputArgument)player, resultIfPlayerIsTarggeting))
+                    if (Function.Call<bool>(Hash.GET_ENTITY_PLAYER_IS_FREE_AIMING_AT, player, resultIfPlayerIsTarggeting))
                     {
                         pedtarget = resultIfPlayerIsTarggeting.GetResult<Entity>();
 
-                        if (Function.Call<bool>(Hash.IS_PED_A_PLAYER, (InputArgument)pedtarget) && pedtarget.IsAlive)
+                        if (Function.Call<bool>(Hash.IS_PED_A_PLAYER, pedtarget) && pedtarget.IsAlive)
                         {
                               // Checked only after the weapon, aim and target tests pass, so the
                               // control press is ignored otherwise.
@@ -53,7 +53,7 @@ namespace Red_Dead_Mod
                                 Wait(200);
                                 Function.Call(Hash.SET_ENTITY_HEALTH, playerped, 0, 0,99999 );
                                 Wait(1500);
-                                Function.Call(Hash.SET_PED_TO_RAGDOLL, (InputArgument)pedtarget, true);
+                                Function.Call(Hash.SET_PED_TO_RAGDOLL, pedtarget, true);
                                 Wait(1000);
                                 playerped.Task.ClearAll();
 
