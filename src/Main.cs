@@ -32,7 +32,6 @@ namespace Red_Dead_Mod
             if (CurrentPlayerWeapon() == WeaponHash.Unarmed)
             {
                 OutputArgument resultIfPlayerIsTarggeting = new OutputArgument();
-                RDR2.Math.Vector3 harsahsr = playerped.Position;
                 if (player.IsTargettingAnything)
                 {
                     // The native writes the aimed entity into the output argument; it is read only

@@ -26,7 +26,6 @@ namespace RDR2
         public bool IsPlayer { get; set; }
         public bool IsRagdoll { get; set; }
         public WeaponHash Weapon { get; set; }
-        public Math.Vector3 Position { get; }
         public Tasks Task { get; } = new Tasks();
     }
 
