@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using RDR2;
 using RDR2.Math;
 using RDR2.Native;
+using Control = RDR2.Control;
 
 namespace Red_Dead_Mod
 {
@@ -44,7 +45,7 @@ namespace Red_Dead_Mod
                         {
                               // Checked only after the weapon, aim and target tests pass, so the
                               // control press is ignored otherwise.
-                              if (Game.IsControlJustPressed(2, RDR2.Control.Interaction))
+                              if (Game.IsControlJustPressed(2, Control.Interaction))
                             {
                                 playerped.Task.HandsUp(1000);
                                 // The Waits space out raising the hands, setting health to zero,
