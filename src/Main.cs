@@ -76,8 +76,7 @@ namespace Red_Dead_Mod
             OutputArgument PlayerPedWeapon_ = new OutputArgument();
             Function.Call(Hash.GET_CURRENT_PED_WEAPON, playerped, PlayerPedWeapon_, 0, 0, 1);
             WeaponHash PlayerPedWeaponHash = PlayerPedWeapon_.GetResult<WeaponHash>();
-            WeaponHash CurrentWeaponHash = PlayerPedWeaponHash;
-            return CurrentWeaponHash;
+            return PlayerPedWeaponHash;
         }
 
 
